@@ -1,0 +1,73 @@
+// Stand-in for the Aniko.ADGV AdvancedDataGridView control, which no package serves: a
+// DataGridView that builds filter and sort strings from mouse clicks and raises events for
+// them, leaving the filtering and sorting to the handlers. A left click on a column header
+// sorts by it ("[Col] ASC", then "[Col] DESC"); a right click on a cell filters its column to
+// that value ("([Col] IN ('value'))", numbers unquoted, columns joined by " AND "); a right
+// click on a column header drops that column's filter.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Aniko.ADGV
+{
+	public class AdvancedDataGridView : DataGridView
+	{
+		public class FilterEventArgs : EventArgs { }
+
+		public class SortEventArgs : EventArgs { }
+
+		public event EventHandler<FilterEventArgs> FilterStringChanged;
+
+		public event EventHandler<SortEventArgs> SortStringChanged;
+
+		// Column name and its filter clause, in the order the filters were set.
+		private readonly List<KeyValuePair<string, string>> filters = new List<KeyValuePair<string, string>>();
+
+		public string FilterString { get; private set; } = "";
+
+		public string SortString { get; private set; } = "";
+
+		public bool FilterAndSortEnabled { get; set; }
+
+		public bool FilterStringChangedInvokeBeforeDatasourceUpdate { get; set; }
+
+		public bool SortStringChangedInvokeBeforeDatasourceUpdate { get; set; }
+
+		protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
+		{
+			base.OnCellMouseClick(e);
+
+			if (!FilterAndSortEnabled || e.ColumnIndex < 0)
+			{
+				return;
+			}
+
+			string column = Columns[e.ColumnIndex].DataPropertyName;
+
+			if (e.Button == MouseButtons.Left && e.RowIndex < 0)
+			{
+				SortString = SortString == "[" + column + "] ASC" ? "[" + column + "] DESC" : "[" + column + "] ASC";
+				SortStringChanged?.Invoke(this, new SortEventArgs());
+			}
+			else if (e.Button == MouseButtons.Right)
+			{
+				filters.RemoveAll(f => f.Key == column);
+
+				if (e.RowIndex >= 0)
+				{
+					object value = Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+					string text = value is IConvertible number && number.GetTypeCode() >= TypeCode.SByte && number.GetTypeCode() <= TypeCode.Decimal
+						? number.ToString(CultureInfo.InvariantCulture)
+						: "'" + Convert.ToString(value).Replace("'", "''") + "'";
+
+					filters.Add(new KeyValuePair<string, string>(column, "([" + column + "] IN (" + text + "))"));
+				}
+
+				FilterString = string.Join(" AND ", filters.Select(f => f.Value));
+				FilterStringChanged?.Invoke(this, new FilterEventArgs());
+			}
+		}
+	}
+}

@@ -35,39 +35,55 @@ namespace Aniko.ADGV
 
 		public bool SortStringChangedInvokeBeforeDatasourceUpdate { get; set; }
 
-		protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
+		protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
 		{
-			base.OnCellMouseClick(e);
+			base.OnColumnHeaderMouseClick(e);
 
-			if (!FilterAndSortEnabled || e.ColumnIndex < 0)
+			if (!FilterAndSortEnabled)
 			{
 				return;
 			}
 
 			string column = Columns[e.ColumnIndex].DataPropertyName;
 
-			if (e.Button == MouseButtons.Left && e.RowIndex < 0)
+			if (e.Button == MouseButtons.Left)
 			{
 				SortString = SortString == "[" + column + "] ASC" ? "[" + column + "] DESC" : "[" + column + "] ASC";
 				SortStringChanged?.Invoke(this, new SortEventArgs());
 			}
 			else if (e.Button == MouseButtons.Right)
 			{
-				filters.RemoveAll(f => f.Key == column);
-
-				if (e.RowIndex >= 0)
-				{
-					object value = Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-					string text = value is IConvertible number && number.GetTypeCode() >= TypeCode.SByte && number.GetTypeCode() <= TypeCode.Decimal
-						? number.ToString(CultureInfo.InvariantCulture)
-						: "'" + Convert.ToString(value).Replace("'", "''") + "'";
-
-					filters.Add(new KeyValuePair<string, string>(column, "([" + column + "] IN (" + text + "))"));
-				}
-
-				FilterString = string.Join(" AND ", filters.Select(f => f.Value));
-				FilterStringChanged?.Invoke(this, new FilterEventArgs());
+				SetFilter(column, null);
 			}
+		}
+
+		protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
+		{
+			base.OnCellMouseClick(e);
+
+			if (FilterAndSortEnabled && e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+			{
+				object value = Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+				string text = value is IConvertible number && number.GetTypeCode() >= TypeCode.SByte && number.GetTypeCode() <= TypeCode.Decimal
+					? number.ToString(CultureInfo.InvariantCulture)
+					: "'" + Convert.ToString(value).Replace("'", "''") + "'";
+
+				SetFilter(Columns[e.ColumnIndex].DataPropertyName, "([" + Columns[e.ColumnIndex].DataPropertyName + "] IN (" + text + "))");
+			}
+		}
+
+		// Replaces the column's clause (null drops it), then sets FilterString and raises its event.
+		private void SetFilter(string column, string clause)
+		{
+			filters.RemoveAll(f => f.Key == column);
+
+			if (clause != null)
+			{
+				filters.Add(new KeyValuePair<string, string>(column, clause));
+			}
+
+			FilterString = string.Join(" AND ", filters.Select(f => f.Value));
+			FilterStringChanged?.Invoke(this, new FilterEventArgs());
 		}
 	}
 }

@@ -51,6 +51,24 @@ namespace CalendaRock
 			}
 		}
 
+		/// <summary>
+		/// The first day that can be picked. Mono's MonthCalendar refuses a MinDate after the
+		/// picked day, so the selection moves to it first.
+		/// </summary>
+		public new DateTime MinDate
+		{
+			get { return base.MinDate; }
+			set
+			{
+				if (SelectionStart < value.Date)
+				{
+					SetDate(value.Date);
+				}
+
+				base.MinDate = value.Date;
+			}
+		}
+
 		public CultureInfo Culture { get; set; }
 
 		public BorderSettings Border { get; } = new BorderSettings();

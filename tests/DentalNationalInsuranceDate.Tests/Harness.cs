@@ -1,0 +1,120 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DentalNationalInsuranceDate.Tests
+{
+	/// <summary>
+	/// Opens the program's forms as Program does, on a fresh database beside the runner's exe.
+	/// </summary>
+	static class Harness
+	{
+		public static string Dir => Path.GetDirectoryName(Application.ExecutablePath);
+
+		public static string DatabasePath => Path.Combine(Dir, "denida.db");
+
+		public static MainForm Open()
+		{
+			File.Delete(DatabasePath);
+
+			using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + DatabasePath))
+			using (SQLiteCommand command = connection.CreateCommand())
+			{
+				connection.Open();
+				command.CommandText = File.ReadAllText(Path.Combine(Dir, "denida.sql"));
+				command.ExecuteNonQuery();
+			}
+
+			MainForm form = new MainForm();
+			form.Show();
+			return form;
+		}
+
+		public static T Find<T>(this Control root, string name) where T : Control
+		{
+			return (T)root.Controls.Find(name, true).Single();
+		}
+
+		public static void PressButton(this Control root, string name)
+		{
+			root.Find<Button>(name).PerformClick();
+		}
+
+		/// <summary>Raises a protected On... event method of a control, as a click or key would.</summary>
+		public static void Raise(this Control control, string method, EventArgs e)
+		{
+			control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+		}
+
+		/// <summary>Chooses a type and a step, picks the day in the calendar and clicks Calculate.</summary>
+		public static void Calculate(this MainForm form, int type, int step, DateTime day)
+		{
+			ComboBox types = form.Find<ComboBox>("cbAttendance");
+
+			if (types.SelectedIndex != type)
+			{
+				types.SelectedIndex = type;
+			}
+
+			form.Find<ComboBox>("cbAttendanceLastEvent").SelectedIndex = step;
+			form.Find<CalendaRock.Calendar>("calRock").SelectedDate = day;
+			form.PressButton("btnCalculate");
+		}
+
+		/// <summary>Saves an agreement plan (its two steps) for the patient.</summary>
+		public static void SavePlan(this MainForm form, string patient, DateTime day)
+		{
+			form.Find<RichTextBox>("rtbPatient").Text = patient;
+			form.Calculate(0, 0, day);
+			form.Calculate(0, 1, day.AddMonths(4));
+			form.PressButton("btnSave2Db");
+		}
+
+		/// <summary>
+		/// Clicks Read and, once the modal reader is up, runs the check on it and closes it.
+		/// </summary>
+		public static void WithReader(this MainForm form, Action<MainDBReader> check)
+		{
+			Exception failure = null;
+			Timer timer = new Timer { Interval = 100 };
+
+			timer.Tick += (s, e) =>
+			{
+				MainDBReader reader = Application.OpenForms.OfType<MainDBReader>().FirstOrDefault();
+
+				if (reader == null || !reader.Visible)
+				{
+					return;
+				}
+
+				timer.Stop();
+
+				try
+				{
+					check(reader);
+				}
+				catch (Exception ex)
+				{
+					failure = ex;
+				}
+
+				reader.Close();
+			};
+
+			timer.Start();
+			form.PressButton("btnReadDb");
+			timer.Dispose();
+
+			if (failure != null)
+			{
+				throw new Exception("check on the reader failed", failure);
+			}
+		}
+	}
+}

@@ -767,6 +767,10 @@ namespace DentalNationalInsuranceDate
 
 			Show();
 
+			// Under Mono, a modal reader that ends by hiding (its Close button) leaves this form
+			// disabled.
+			Enabled = true;
+
 			mainDBreader = null;
 		}
 		#endregion

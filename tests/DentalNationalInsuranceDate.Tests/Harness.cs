@@ -82,6 +82,7 @@ namespace DentalNationalInsuranceDate.Tests
 		public static void WithReader(this MainForm form, Action<MainDBReader> check)
 		{
 			Exception failure = null;
+			bool ran = false;
 			Timer timer = new Timer { Interval = 100 };
 
 			timer.Tick += (s, e) =>
@@ -94,6 +95,7 @@ namespace DentalNationalInsuranceDate.Tests
 				}
 
 				timer.Stop();
+				ran = true;
 
 				try
 				{
@@ -104,12 +106,16 @@ namespace DentalNationalInsuranceDate.Tests
 					failure = ex;
 				}
 
-				reader.Close();
+				if (reader.Visible)
+				{
+					reader.Close();
+				}
 			};
 
 			timer.Start();
 			form.PressButton("btnReadDb");
 			timer.Dispose();
+			Assert.True(ran, "the reader did not open");
 
 			if (failure != null)
 			{

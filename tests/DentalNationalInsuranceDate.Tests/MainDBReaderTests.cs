@@ -128,6 +128,7 @@ namespace DentalNationalInsuranceDate.Tests
 			});
 
 			Assert.True(form.Visible);
+			Assert.True(form.Enabled);
 
 			form.WithReader(reader =>
 			{

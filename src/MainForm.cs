@@ -225,6 +225,9 @@ namespace DentalNationalInsuranceDate
 				if (e.KeyChar == 13)
 				{
 					cbAttendanceLastEvent.Focus();
+					// Mono raises a combo box's key twice (its text box and itself); handling the
+					// first keeps one Enter from moving the focus two steps.
+					e.Handled = true;
 				}
 			} 
 			else if (cbAttendanceLastEvent.Focused)
@@ -232,6 +235,7 @@ namespace DentalNationalInsuranceDate
 				if (e.KeyChar == 13)
 				{
 					calRock.Focus();
+					e.Handled = true;
 				}
 			} 
 			else if (calRock.Focused)

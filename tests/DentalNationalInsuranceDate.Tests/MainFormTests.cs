@@ -181,6 +181,10 @@ namespace DentalNationalInsuranceDate.Tests
 			}
 
 			Assert.Equal(Day(2026, 4, 11) + " - " + Day(2026, 5, 10) + " / " + end, Text("txtUPT23"));
+
+			// The routine checkup's name, with its ß, must find its attendance row for the plan to be saved.
+			form.PressButton("btnSave2Db");
+			Assert.True(form.Find<Button>("btnReadDb").Visible);
 		}
 
 		[Fact]

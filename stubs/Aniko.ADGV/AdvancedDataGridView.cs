@@ -63,12 +63,13 @@ namespace Aniko.ADGV
 
 			if (FilterAndSortEnabled && e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
 			{
+				string column = Columns[e.ColumnIndex].DataPropertyName;
 				object value = Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
 				string text = value is IConvertible number && number.GetTypeCode() >= TypeCode.SByte && number.GetTypeCode() <= TypeCode.Decimal
 					? number.ToString(CultureInfo.InvariantCulture)
 					: "'" + Convert.ToString(value).Replace("'", "''") + "'";
 
-				SetFilter(Columns[e.ColumnIndex].DataPropertyName, "([" + Columns[e.ColumnIndex].DataPropertyName + "] IN (" + text + "))");
+				SetFilter(column, "([" + column + "] IN (" + text + "))");
 			}
 		}
 

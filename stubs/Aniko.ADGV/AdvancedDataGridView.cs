@@ -69,7 +69,8 @@ namespace Aniko.ADGV
 					? number.ToString(CultureInfo.InvariantCulture)
 					: "'" + Convert.ToString(value).Replace("'", "''") + "'";
 
-				SetFilter(column, "([" + column + "] IN (" + text + "))");
+				// Posted: Mono's OnMouseClick reads the clicked cell again after this returns.
+				BeginInvoke((Action)(() => SetFilter(column, "([" + column + "] IN (" + text + "))")));
 			}
 		}
 

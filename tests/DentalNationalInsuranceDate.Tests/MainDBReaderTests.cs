@@ -28,9 +28,12 @@ namespace DentalNationalInsuranceDate.Tests
 			return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[column].Value).ToArray();
 		}
 
+		/// <summary>Clicks inside a cell (row -1: the column header) as the mouse does under Mono, then lets posted work run.</summary>
 		private static void Click(AdvancedDataGridView grid, MouseButtons button, string column, int row)
 		{
-			grid.Raise(row < 0 ? "OnColumnHeaderMouseClick" : "OnCellMouseClick", new DataGridViewCellMouseEventArgs(grid.Columns[column].Index, row, 0, 0, new MouseEventArgs(button, 1, 0, 0, 0)));
+			System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+			grid.Raise("OnMouseClick", new MouseEventArgs(button, 1, cell.X + 2, cell.Y + 2, 0));
+			Application.DoEvents();
 		}
 
 		[Fact]

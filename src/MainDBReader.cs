@@ -27,7 +27,7 @@ namespace DentalNationalInsuranceDate
 
         public DenilMain denil;
         /// <summary>
-        /// Full decrypted list. With no filter active, sorting replaces it with a sorted copy.
+        /// Full decrypted list. Sorting replaces it with a sorted copy.
         /// </summary>
         private List<DenipDataModel> m_dataGridBindingList = null;
         /// <summary>
@@ -116,10 +116,9 @@ namespace DentalNationalInsuranceDate
                     // The grid's filter string is turned by denil into an expression that Dynamic
                     // LINQ's Where(string) can parse.
                     var filter = FilterStringConverter(anikoADGV.FilterString);
-                    // This filters m_filteredList, which after an earlier filter holds only the
-                    // rows that passed it. Each new non-empty filter therefore narrows the
-                    // previous result, and only an empty filter string brings back the full list.
-                    m_filteredList = m_filteredList.Where(filter).ToList();
+                    // The filter string holds every column's filter, so it is applied to the full
+                    // list. A widened or dropped column filter thus brings its rows back.
+                    m_filteredList = m_dataGridBindingList.Where(filter).ToList();
                     anikoADGV.DataSource = m_filteredList;
                 }
             }
@@ -152,12 +151,11 @@ namespace DentalNationalInsuranceDate
                 // parse. For example, "[Patient] ASC" becomes "Patient ASC".
                 var sortExpress = anikoADGV.SortString.Replace("[", "").Replace("]", "");
 
-                // Only the list currently shown is sorted. With no filter, the full list is
-                // replaced by its sorted copy, so that order is kept when a filter is later
-                // cleared.
+                // The full list is always replaced by its sorted copy, so that order is kept when
+                // a filter is later set, changed or cleared. A filtered list is sorted as well.
+                m_dataGridBindingList = m_dataGridBindingList.OrderBy(sortExpress).ToList();
                 if (String.IsNullOrEmpty(anikoADGV.FilterString))
                 {
-                    m_dataGridBindingList = m_dataGridBindingList.OrderBy(sortExpress).ToList();
                     anikoADGV.DataSource = m_dataGridBindingList;
                 }
                 else
@@ -296,14 +294,15 @@ namespace DentalNationalInsuranceDate
 
                         else if (i == 10)
                         {
-                            // The date is kept as text in the current culture's format, so sorting
-                            // on this column compares strings.
-                            denipDM.SavedDate = DenilENCGenerator.UnixTimestampToDateTime(Convert.ToDouble(DenilENCGenerator.Decrypt(Convert.ToString(sqlReader.GetValue(sqlReader.GetOrdinal(this.tblWOLcolumnsNameArray[i])))))).ToString();
+                            // The date is kept as a DateTime, so sorting on this column is
+                            // chronological; the grid shows it in the current culture's format.
+                            denipDM.SavedDate = DenilENCGenerator.UnixTimestampToDateTime(Convert.ToDouble(DenilENCGenerator.Decrypt(Convert.ToString(sqlReader.GetValue(sqlReader.GetOrdinal(this.tblWOLcolumnsNameArray[i]))))));
                         }
                     }
                     m_dataGridBindingList.Add(denipDM);
                 }
             }
+            sqlComm.Dispose();
         }
 
         // Create a datagridview object for loading data from database
@@ -355,6 +354,7 @@ namespace DentalNationalInsuranceDate
                     }
                 }
             }
+            sqlComm.Dispose();
 
             // reset the anikoDGV data source
             anikoDGV.DataSource = null;

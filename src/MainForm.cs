@@ -697,8 +697,8 @@ namespace DentalNationalInsuranceDate
 				SQLQueries();
 
 				// The attendance id is looked up by the visible combo text, so the attendance
-				// table must hold that exact text. If no row matches, the conversion throws and
-				// nothing is inserted.
+				// table must hold that exact text. If no row matches, the conversion throws,
+				// nothing is inserted and the error is shown.
 				int attendance_id = Convert.ToInt32(SQLRead(sQueries[2], false, new SQLiteParameter("@name", cbAttendance.Text)).Trim().Trim());
 
 				//timestamp
@@ -736,8 +736,9 @@ namespace DentalNationalInsuranceDate
 					btnReadDb.Visible = true;
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				SetMessageBox(ex.Message, MessageBoxIcon.Error);
 			}
 		}
 		#endregion
@@ -775,6 +776,7 @@ namespace DentalNationalInsuranceDate
 			// disabled.
 			Enabled = true;
 
+			mainDBreader.Dispose();
 			mainDBreader = null;
 		}
 		#endregion
@@ -1057,6 +1059,7 @@ namespace DentalNationalInsuranceDate
 			sqlc.CommandText = sql;
 			sqlc.Parameters.AddRange(parameters);
 			sqlc.ExecuteNonQuery();
+			sqlc.Dispose();
 		}
 		#endregion
 
@@ -1094,6 +1097,9 @@ namespace DentalNationalInsuranceDate
 				sResult = sResult.Remove(sResult.Length - 1);
 				sResult += Environment.NewLine;
 			}
+
+			sqlr.Close();
+			sc.Dispose();
 
 			return sResult;
 		}

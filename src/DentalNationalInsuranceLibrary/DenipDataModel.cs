@@ -1,3 +1,5 @@
+using System;
+
 namespace DentalNationalInsuranceLibrary
 {
 	/// <summary>
@@ -15,6 +17,6 @@ namespace DentalNationalInsuranceLibrary
 		public string Upt21 { get; set; }
 		public string Upt22 { get; set; }
 		public string Upt23 { get; set; }
-		public string SavedDate { get; set; }
+		public DateTime SavedDate { get; set; }
 	}
 }

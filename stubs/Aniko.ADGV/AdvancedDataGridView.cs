@@ -2,8 +2,8 @@
 // DataGridView that builds filter and sort strings from mouse clicks and raises events for
 // them, leaving the filtering and sorting to the handlers. A left click on a column header
 // sorts by it ("[Col] ASC", then "[Col] DESC"); a right click on a cell filters its column to
-// that value ("([Col] IN ('value'))", numbers unquoted, columns joined by " AND "); a right
-// click on a column header drops that column's filter.
+// that value ("([Col] IN ('value'))", numbers unquoted, a date as "DateTime(y, M, d, h, m, s)",
+// columns joined by " AND "); a right click on a column header drops that column's filter.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -65,7 +65,9 @@ namespace Aniko.ADGV
 			{
 				string column = Columns[e.ColumnIndex].DataPropertyName;
 				object value = Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-				string text = value is IConvertible number && number.GetTypeCode() >= TypeCode.SByte && number.GetTypeCode() <= TypeCode.Decimal
+				string text = value is DateTime date
+					? "DateTime(" + date.ToString("yyyy, M, d, H, m, s", CultureInfo.InvariantCulture) + ")"
+					: value is IConvertible number && number.GetTypeCode() >= TypeCode.SByte && number.GetTypeCode() <= TypeCode.Decimal
 					? number.ToString(CultureInfo.InvariantCulture)
 					: "'" + Convert.ToString(value).Replace("'", "''") + "'";
 

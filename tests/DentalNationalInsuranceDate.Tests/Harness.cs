@@ -76,6 +76,28 @@ namespace DentalNationalInsuranceDate.Tests
 			form.PressButton("btnSave2Db");
 		}
 
+		/// <summary>Runs the action, closing each message box it shows; true when one was shown.</summary>
+		public static bool ShowsMessageBox(Action action)
+		{
+			bool shown = false;
+			Timer closer = new Timer { Interval = 100 };
+
+			closer.Tick += (s, e) =>
+			{
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+				{
+					shown = true;
+					closer.Stop();
+					box.Close();
+				}
+			};
+
+			closer.Start();
+			action();
+			closer.Dispose();
+			return shown;
+		}
+
 		/// <summary>
 		/// Clicks Read and, once the modal reader is up, runs the check on it and closes it.
 		/// </summary>

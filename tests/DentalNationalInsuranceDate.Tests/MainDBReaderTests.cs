@@ -1,8 +1,10 @@
 using System;
+using System.Data.SQLite;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Aniko.ADGV;
+using DentalNationalInsuranceLibrary;
 using Xunit;
 
 namespace DentalNationalInsuranceDate.Tests
@@ -49,7 +51,7 @@ namespace DentalNationalInsuranceDate.Tests
 				Assert.Equal(new object[] { 1, 2, 3 }, Column(grid, "ID"));
 				Assert.All(Column(grid, "Type"), type => Assert.Equal("Vereinbarung", type));
 				Assert.Equal(new DateTime(2026, 1, 10).ToShortDateString(), Column(grid, "Ait")[0]);
-				Assert.True((DateTime.Now - DateTime.Parse((string)Column(grid, "SavedDate")[0])).TotalMinutes < 5);
+				Assert.True((DateTime.Now - (DateTime)Column(grid, "SavedDate")[0]).TotalMinutes < 5);
 
 				DataGridView table = reader.Find<DataGridView>("anikoDGV");
 				Assert.Equal(11, table.Columns.Count);
@@ -63,6 +65,23 @@ namespace DentalNationalInsuranceDate.Tests
 		[Fact]
 		public void Reader_FiltersAndSortsFromTheGrid()
 		{
+			// Saved on days whose text in the usual date formats sorts in another order.
+			DateTime[] saved = { new DateTime(2026, 2, 1, 12, 0, 0), new DateTime(2025, 10, 1, 12, 0, 0), new DateTime(2026, 11, 5, 12, 0, 0) };
+
+			using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Harness.DatabasePath))
+			using (SQLiteCommand command = new SQLiteCommand("UPDATE walk_of_life SET timestamp = @timestamp WHERE id = @id", connection))
+			{
+				connection.Open();
+
+				for (int i = 0; i < saved.Length; i++)
+				{
+					command.Parameters.Clear();
+					command.Parameters.AddWithValue("@timestamp", DenilENCGenerator.Encrypt(new DateTimeOffset(saved[i]).ToUnixTimeSeconds().ToString()));
+					command.Parameters.AddWithValue("@id", i + 1);
+					command.ExecuteNonQuery();
+				}
+			}
+
 			form.WithReader(reader =>
 			{
 				AdvancedDataGridView grid = reader.Find<AdvancedDataGridView>("anikoADGV");
@@ -75,12 +94,20 @@ namespace DentalNationalInsuranceDate.Tests
 				Assert.Equal(new object[] { 3 }, Column(grid, "ID"));
 
 				Click(grid, MouseButtons.Right, "ID", -1);
+				Assert.Equal(new object[] { 1, 3 }, Column(grid, "ID"));
+
 				Click(grid, MouseButtons.Right, "Patient", -1);
 				Assert.Equal(new object[] { 1, 2, 3 }, Column(grid, "ID"));
 
 				Click(grid, MouseButtons.Left, "ID", -1);
 				Click(grid, MouseButtons.Left, "ID", -1);
 				Assert.Equal(new object[] { 3, 2, 1 }, Column(grid, "ID"));
+
+				Click(grid, MouseButtons.Left, "SavedDate", -1);
+				Assert.Equal(new object[] { 2, 1, 3 }, Column(grid, "ID"));
+
+				Assert.False(Harness.ShowsMessageBox(() => Click(grid, MouseButtons.Right, "SavedDate", 1)));
+				Assert.Equal(new object[] { 1 }, Column(grid, "ID"));
 			});
 		}
 
@@ -91,23 +118,8 @@ namespace DentalNationalInsuranceDate.Tests
 			{
 				AdvancedDataGridView grid = reader.Find<AdvancedDataGridView>("anikoADGV");
 				typeof(AdvancedDataGridView).GetProperty("FilterString").SetValue(grid, "([Patient] LIKE 'A%')");
-				bool shown = false;
-				Timer closer = new Timer { Interval = 100 };
-				closer.Tick += (s, e) =>
-				{
-					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-					{
-						shown = true;
-						closer.Stop();
-						box.Close();
-					}
-				};
-				closer.Start();
 
-				typeof(MainDBReader).GetMethod("anikoADGV_FilterStringChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(reader, new object[] { grid, new AdvancedDataGridView.FilterEventArgs() });
-				closer.Dispose();
-
-				Assert.True(shown);
+				Assert.True(Harness.ShowsMessageBox(() => typeof(MainDBReader).GetMethod("anikoADGV_FilterStringChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(reader, new object[] { grid, new AdvancedDataGridView.FilterEventArgs() })));
 				Assert.Equal(3, Column(grid, "ID").Length);
 			});
 		}

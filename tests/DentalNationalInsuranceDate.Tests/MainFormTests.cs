@@ -233,6 +233,28 @@ namespace DentalNationalInsuranceDate.Tests
 		}
 
 		[Fact]
+		public void Save_ShowsTheError_AndKeepsThePlan_WhenItsTypeIsNotInTheDatabase()
+		{
+			form.Find<RichTextBox>("rtbPatient").Text = "P-1";
+			form.Calculate(0, 0, new DateTime(2026, 1, 10));
+			form.Calculate(0, 1, new DateTime(2026, 5, 12));
+
+			using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Harness.DatabasePath))
+			using (SQLiteCommand command = new SQLiteCommand("DELETE FROM attendance WHERE name = @name", connection))
+			{
+				connection.Open();
+				command.Parameters.AddWithValue("@name", "Vereinbarung");
+				command.ExecuteNonQuery();
+			}
+
+			Assert.True(Harness.ShowsMessageBox(() => form.PressButton("btnSave2Db")));
+
+			Assert.Equal("P-1", Text("rtbPatient"));
+			Assert.True(form.Find<Button>("btnSave2Db").Visible);
+			Assert.False(form.Find<Button>("btnReadDb").Visible);
+		}
+
+		[Fact]
 		public void Reset_ClearsTheForm()
 		{
 			form.Calculate(2, 0, new DateTime(2026, 1, 10));

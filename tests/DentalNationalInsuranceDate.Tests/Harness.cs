@@ -22,18 +22,23 @@ namespace DentalNationalInsuranceDate.Tests
 		public static MainForm Open()
 		{
 			File.Delete(DatabasePath);
-
-			using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + DatabasePath))
-			using (SQLiteCommand command = connection.CreateCommand())
-			{
-				connection.Open();
-				command.CommandText = File.ReadAllText(Path.Combine(Dir, "denida.sql"));
-				command.ExecuteNonQuery();
-			}
+			Execute(File.ReadAllText(Path.Combine(Dir, "denida.sql")));
 
 			MainForm form = new MainForm();
 			form.Show();
 			return form;
+		}
+
+		/// <summary>Runs SQL on the database through a connection of its own, as another program would.</summary>
+		public static void Execute(string sql, params SQLiteParameter[] parameters)
+		{
+			using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + DatabasePath))
+			using (SQLiteCommand command = new SQLiteCommand(sql, connection))
+			{
+				connection.Open();
+				command.Parameters.AddRange(parameters);
+				command.ExecuteNonQuery();
+			}
 		}
 
 		public static T Find<T>(this Control root, string name) where T : Control

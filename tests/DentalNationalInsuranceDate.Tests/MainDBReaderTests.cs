@@ -68,18 +68,11 @@ namespace DentalNationalInsuranceDate.Tests
 			// Saved on days whose text in the usual date formats sorts in another order.
 			DateTime[] saved = { new DateTime(2026, 2, 1, 12, 0, 0), new DateTime(2025, 10, 1, 12, 0, 0), new DateTime(2026, 11, 5, 12, 0, 0) };
 
-			using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Harness.DatabasePath))
-			using (SQLiteCommand command = new SQLiteCommand("UPDATE walk_of_life SET timestamp = @timestamp WHERE id = @id", connection))
+			for (int i = 0; i < saved.Length; i++)
 			{
-				connection.Open();
-
-				for (int i = 0; i < saved.Length; i++)
-				{
-					command.Parameters.Clear();
-					command.Parameters.AddWithValue("@timestamp", DenilENCGenerator.Encrypt(new DateTimeOffset(saved[i]).ToUnixTimeSeconds().ToString()));
-					command.Parameters.AddWithValue("@id", i + 1);
-					command.ExecuteNonQuery();
-				}
+				Harness.Execute("UPDATE walk_of_life SET timestamp = @timestamp WHERE id = @id",
+					new SQLiteParameter("@timestamp", DenilENCGenerator.Encrypt(new DateTimeOffset(saved[i]).ToUnixTimeSeconds().ToString())),
+					new SQLiteParameter("@id", i + 1));
 			}
 
 			form.WithReader(reader =>

@@ -239,13 +239,7 @@ namespace DentalNationalInsuranceDate.Tests
 			form.Calculate(0, 0, new DateTime(2026, 1, 10));
 			form.Calculate(0, 1, new DateTime(2026, 5, 12));
 
-			using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Harness.DatabasePath))
-			using (SQLiteCommand command = new SQLiteCommand("DELETE FROM attendance WHERE name = @name", connection))
-			{
-				connection.Open();
-				command.Parameters.AddWithValue("@name", "Vereinbarung");
-				command.ExecuteNonQuery();
-			}
+			Harness.Execute("DELETE FROM attendance WHERE name = @name", new SQLiteParameter("@name", "Vereinbarung"));
 
 			Assert.True(Harness.ShowsMessageBox(() => form.PressButton("btnSave2Db")));
 

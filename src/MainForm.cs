@@ -212,7 +212,7 @@ namespace DentalNationalInsuranceDate
 		private void MainForm_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			//Esc is pushed
-			if (e.KeyChar == 27)
+			if (e.KeyChar == (char)Keys.Escape)
 			{
 				SQLClose();
 
@@ -222,7 +222,7 @@ namespace DentalNationalInsuranceDate
 			//Enter is pushed
 			if (cbAttendance.Focused)
 			{
-				if (e.KeyChar == 13)
+				if (e.KeyChar == (char)Keys.Enter)
 				{
 					cbAttendanceLastEvent.Focus();
 					// Mono raises a combo box's key twice (its text box and itself); handling the
@@ -232,7 +232,7 @@ namespace DentalNationalInsuranceDate
 			} 
 			else if (cbAttendanceLastEvent.Focused)
 			{
-				if (e.KeyChar == 13)
+				if (e.KeyChar == (char)Keys.Enter)
 				{
 					calRock.Focus();
 					e.Handled = true;
@@ -240,7 +240,7 @@ namespace DentalNationalInsuranceDate
 			} 
 			else if (calRock.Focused)
 			{
-				if (e.KeyChar == 13 && btnCalculate.Enabled)
+				if (e.KeyChar == (char)Keys.Enter && btnCalculate.Enabled)
 				{
 					btnCalculate.Focus();
 				}

@@ -84,8 +84,8 @@ namespace DentalNationalInsuranceDate
 			// exits here.
 			GetSettings();
 
-			// DateTime.MinValue marks "no window computed yet". Convert.ToDateTime(null) gives the
-			// same value, and the checks in btnCalculate_Click compare against it.
+			// DateTime.MinValue marks "no window computed yet"; the checks in btnCalculate_Click
+			// compare against it.
 			dt = dtFirst = dtLast = dtMin = dtMax = dtEndOfAttendance = DateTime.MinValue;
 
 			delimiter = MainSettings.Delimiter;
@@ -286,8 +286,8 @@ namespace DentalNationalInsuranceDate
 			// Clearing both window dates to MinValue keeps a result from the previous type from
 			// being shown again.
 			calRock.SelectedDate = DateTime.Now;
-			dtFirst = Convert.ToDateTime(null);
-			dtLast = Convert.ToDateTime(null);
+			dtFirst = DateTime.MinValue;
+			dtLast = DateTime.MinValue;
 
 			//dropbox selection is not empty
 			if (cbAttendance.SelectedIndex != -1)
@@ -654,14 +654,14 @@ namespace DentalNationalInsuranceDate
 				rtbPatient.Text = denidID;
 
 				// MinValue means no branch produced a window, so the result boxes keep their text.
-				if (dtFirst != Convert.ToDateTime(null))
+				if (dtFirst != DateTime.MinValue)
 				{
 					ChangeFont(txtFirstDate, 10, true, Color.DarkGreen);
 
 					txtFirstDate.Text = dtFirst.ToShortDateString();
 				}
 
-				if (dtLast != Convert.ToDateTime(null))
+				if (dtLast != DateTime.MinValue)
 				{
 					ChangeFont(txtLastDate, 10, true, Color.DarkGreen);
 

@@ -43,7 +43,7 @@ namespace DentalNationalInsuranceDate
 
 		string delimiter, denidID;
 
-		string iRecordCount, tblAttendance, tblWalkOfLife, tblWOLcolumns, tblWOLcolumnsNoID;
+		string sRecordCount, tblAttendance, tblWalkOfLife, tblWOLcolumns, tblWOLcolumnsNoID;
 
 		string[] stringSeparators, tblWOLcolumnsArray, tblWOLcolumnsNameArray, tblWOLcolumnsTypeArray;
 
@@ -140,9 +140,9 @@ namespace DentalNationalInsuranceDate
 				// are read.
 				SQLQueries();
 
-				iRecordCount = SQLRead(sQueries[0]).Trim();
+				sRecordCount = SQLRead(sQueries[0]).Trim();
 
-				if (Convert.ToInt32(iRecordCount) > 0)
+				if (Convert.ToInt32(sRecordCount) > 0)
 				{
 					btnReadDb.Visible = true;
 				}
@@ -729,9 +729,9 @@ namespace DentalNationalInsuranceDate
 
 				// The reader button appears once the first record exists. The count is refreshed
 				// only while it is still zero.
-				if (Convert.ToInt32(iRecordCount) == 0)
+				if (Convert.ToInt32(sRecordCount) == 0)
 				{
-					iRecordCount = SQLRead(sQueries[0]).Trim();
+					sRecordCount = SQLRead(sQueries[0]).Trim();
 
 					btnReadDb.Visible = true;
 				}

@@ -699,7 +699,7 @@ namespace DentalNationalInsuranceDate
 				// The attendance id is looked up by the visible combo text, so the attendance
 				// table must hold that exact text. If no row matches, the conversion throws,
 				// nothing is inserted and the error is shown.
-				int attendance_id = Convert.ToInt32(SQLRead(sQueries[2], false, new SQLiteParameter("@name", cbAttendance.Text)).Trim().Trim());
+				int attendance_id = Convert.ToInt32(SQLRead(sQueries[2], false, new SQLiteParameter("@name", cbAttendance.Text)).Trim());
 
 				//timestamp
 				var unixTimestamp = new DateTimeOffset(DateTime.UtcNow).ToUnixTimeSeconds();
@@ -876,7 +876,6 @@ namespace DentalNationalInsuranceDate
 
 				MainSettings.TableSeparator = MainSettings.TableSeparator.Replace("\"", "");
 
-				MainSettings.StringSeparators.Replace("\"", "").Replace("\\", "\\");
 				// Turns the literal escapes \r and \n from the ini file into real control
 				// characters, so the separator can match the row terminator SQLRead appends.
 				MainSettings.StringSeparators = MainSettings.StringSeparators.Replace(@"\r", "\r").Replace(@"\n", "\n").Replace("\"", "");

@@ -862,7 +862,7 @@ namespace DentalNationalInsuranceDate
 		#endregion
 
 		//get settings from ini file
-		#region GetSetings
+		#region GetSettings
 		private void GetSettings()
 		{
 			if (IsFileExists(sIniPath))
@@ -928,7 +928,7 @@ namespace DentalNationalInsuranceDate
 		#endregion
 
 		//is Save button enabled?
-		#region IsButtonEnabled
+		#region IsSaveButtonEnabled
 		private bool IsSaveButtonEnabled()
 		{
 			// Saving is allowed only once every step this type needs is filled. For types 0 and 1

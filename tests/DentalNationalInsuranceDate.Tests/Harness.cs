@@ -72,12 +72,18 @@ namespace DentalNationalInsuranceDate.Tests
 			form.PressButton("btnCalculate");
 		}
 
-		/// <summary>Saves an agreement plan (its two steps) for the patient.</summary>
-		public static void SavePlan(this MainForm form, string patient, DateTime day)
+		/// <summary>Calculates both steps of an agreement plan for the patient, so that it can be saved.</summary>
+		public static void PlanAgreement(this MainForm form, string patient, DateTime day)
 		{
 			form.Find<RichTextBox>("rtbPatient").Text = patient;
 			form.Calculate(0, 0, day);
 			form.Calculate(0, 1, day.AddMonths(4));
+		}
+
+		/// <summary>Saves an agreement plan (its two steps) for the patient.</summary>
+		public static void SavePlan(this MainForm form, string patient, DateTime day)
+		{
+			form.PlanAgreement(patient, day);
 			form.PressButton("btnSave2Db");
 		}
 

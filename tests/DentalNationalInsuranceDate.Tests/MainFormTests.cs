@@ -199,9 +199,7 @@ namespace DentalNationalInsuranceDate.Tests
 		[Fact]
 		public void Save_WritesOneEncryptedRow_AndResetsTheForm()
 		{
-			form.Find<RichTextBox>("rtbPatient").Text = "P-1";
-			form.Calculate(0, 0, new DateTime(2026, 1, 10));
-			form.Calculate(0, 1, new DateTime(2026, 5, 12));
+			form.PlanAgreement("P-1", new DateTime(2026, 1, 10));
 			string[] shown = { "P-1", Text("txtAIT"), Text("txtBEVaUPT11"), Text("txtUPT21") };
 
 			form.PressButton("btnSave2Db");
@@ -235,9 +233,7 @@ namespace DentalNationalInsuranceDate.Tests
 		[Fact]
 		public void Save_ShowsTheError_AndKeepsThePlan_WhenItsTypeIsNotInTheDatabase()
 		{
-			form.Find<RichTextBox>("rtbPatient").Text = "P-1";
-			form.Calculate(0, 0, new DateTime(2026, 1, 10));
-			form.Calculate(0, 1, new DateTime(2026, 5, 12));
+			form.PlanAgreement("P-1", new DateTime(2026, 1, 10));
 
 			Harness.Execute("DELETE FROM attendance WHERE name = @name", new SQLiteParameter("@name", "Vereinbarung"));
 
